@@ -10,5 +10,5 @@ public class AbpVirtualFileSystemOptions
 
 public class VirtualFileSetList : List<IFileProvider>
 {
-    public void AddEmbedded<T>() => Add(new EmbeddedFileProvider(typeof(T).Assembly));
+    public void AddEmbedded<T>() => Add(new ManifestEmbeddedFileProvider(typeof(T).Assembly));
 }

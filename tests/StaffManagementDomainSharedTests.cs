@@ -1,8 +1,12 @@
 using System.ComponentModel.DataAnnotations;
+using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using Volo.Abp;
+using Volo.Abp.Localization;
 using Volo.Abp.Localization.ExceptionHandling;
+using Volo.Abp.Validation.Localization;
+using Volo.Abp.VirtualFileSystem;
 using Xunit;
 using Zalvotia.Ics.StaffManagement.FileManage;
 using Zalvotia.Ics.StaffManagement.Localization;
@@ -18,12 +22,22 @@ public class StaffManagementDomainSharedTests
         return application.ServiceProvider;
     }
 
+    private static T Options<T>(IServiceProvider services) where T : class => services.GetRequiredService<IOptions<T>>().Value;
+
     [Fact]
-    public void Module_maps_error_codes_to_its_texts()
+    public void Module_registers_its_texts_and_maps_error_codes_to_them()
     {
         var services = Start();
-        var exceptionOptions = services.GetRequiredService<IOptions<AbpExceptionLocalizationOptions>>().Value;
-        Assert.Equal(typeof(StaffManagementResource), exceptionOptions.CodeNamespaces["StaffManagement"]);
+        Assert.Equal(typeof(StaffManagementResource), Options<AbpExceptionLocalizationOptions>(services).CodeNamespaces["StaffManagement"]);
+
+        var resource = Options<AbpLocalizationOptions>(services).Resources[typeof(StaffManagementResource)];
+        Assert.Equal("en", resource.DefaultCultureName);
+        Assert.Equal([typeof(AbpValidationResource)], resource.BaseTypes);
+        var path = Assert.Single(resource.VirtualJsonPaths);
+        var file = Assert.Single(Options<AbpVirtualFileSystemOptions>(services).FileSets.SelectMany(fileSet => fileSet.GetDirectoryContents(path)));
+        Assert.Equal("en.json", file.Name);
+        using var json = JsonDocument.Parse(file.CreateReadStream());
+        Assert.Equal("en", json.RootElement.GetProperty("culture").GetString());
     }
 
     [Fact]
