@@ -1,4 +1,6 @@
-// Stand-in for Volo.Abp.Localization: options that keep what a module registers and translate nothing.
+// Stand-in for Volo.Abp.Localization and Volo.Abp.Validation: options keep what a module sets; nothing is translated.
+using Volo.Abp.Modularity;
+
 namespace Volo.Abp.Localization
 {
     public class LocalizationResourceNameAttribute : Attribute
@@ -46,4 +48,14 @@ namespace Volo.Abp.Localization.ExceptionHandling
 
         public void MapCodeNamespace(string codeNamespace, Type resourceType) => CodeNamespaces[codeNamespace] = resourceType;
     }
+}
+
+namespace Volo.Abp.Validation
+{
+    public class AbpValidationModule : AbpModule;
+}
+
+namespace Volo.Abp.Validation.Localization
+{
+    public class AbpValidationResource;
 }
