@@ -1,8 +1,9 @@
 using System.ComponentModel.DataAnnotations;
-using System.Text.Json;
+using System.Text.Json.Nodes;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using Volo.Abp;
+using Volo.Abp.BlobStoring;
 using Volo.Abp.Localization;
 using Volo.Abp.Localization.ExceptionHandling;
 using Volo.Abp.Validation.Localization;
@@ -15,29 +16,34 @@ namespace Zalvotia.Ics.StaffManagement.Tests;
 
 public class StaffManagementDomainSharedTests
 {
-    private static IServiceProvider Start()
-    {
-        var application = AbpApplicationFactory.Create<StaffManagementDomainSharedModule>();
-        application.Initialize();
-        return application.ServiceProvider;
-    }
+    private readonly IAbpApplicationWithInternalServiceProvider _application = AbpApplicationFactory.Create<StaffManagementDomainSharedModule>();
 
-    private static T Options<T>(IServiceProvider services) where T : class => services.GetRequiredService<IOptions<T>>().Value;
+    public StaffManagementDomainSharedTests() => _application.Initialize();
+
+    private T Get<T>() => _application.ServiceProvider.GetRequiredService<T>();
 
     [Fact]
     public void Module_registers_its_texts_and_maps_error_codes_to_them()
     {
-        var services = Start();
-        Assert.Equal(typeof(StaffManagementResource), Options<AbpExceptionLocalizationOptions>(services).CodeNamespaces["StaffManagement"]);
+        Assert.Equal(typeof(StaffManagementResource), Get<IOptions<AbpExceptionLocalizationOptions>>().Value.CodeNamespaces["StaffManagement"]);
 
-        var resource = Options<AbpLocalizationOptions>(services).Resources[typeof(StaffManagementResource)];
+        var resource = Get<IOptions<AbpLocalizationOptions>>().Value.Resources[typeof(StaffManagementResource)];
         Assert.Equal("en", resource.DefaultCultureName);
         Assert.Equal([typeof(AbpValidationResource)], resource.BaseTypes);
-        var path = Assert.Single(resource.VirtualJsonPaths);
-        var file = Assert.Single(Options<AbpVirtualFileSystemOptions>(services).FileSets.SelectMany(fileSet => fileSet.GetDirectoryContents(path)));
+        var fileSets = Get<IOptions<AbpVirtualFileSystemOptions>>().Value.FileSets;
+        var file = Assert.Single(fileSets.SelectMany(fileSet => fileSet.GetDirectoryContents(resource.VirtualJsonPaths.Single())));
         Assert.Equal("en.json", file.Name);
-        using var json = JsonDocument.Parse(file.CreateReadStream());
-        Assert.Equal("en", json.RootElement.GetProperty("culture").GetString());
+        Assert.Equal("en", JsonNode.Parse(file.CreateReadStream())["culture"].ToString());
+    }
+
+    [Fact]
+    public async Task Containers_keep_blobs_as_files_under_uploadfiles()
+    {
+        var name = Guid.NewGuid().ToString();
+        await Get<IBlobContainer<TempFileSystemBlobContainer>>().SaveAsync(name, [1]);
+        await Get<IBlobContainer<LocalFileSystemBlobContainer>>().SaveAsync(name, [2]);
+        Assert.Equal([1], File.ReadAllBytes($"{AppContext.BaseDirectory}uploadfiles/temp/{name}"));
+        Assert.Equal([2], File.ReadAllBytes($"{AppContext.BaseDirectory}uploadfiles/local/{name}"));
     }
 
     [Fact]
