@@ -48,11 +48,11 @@ public class StaffManagementDomainSharedModule : AbpModule
         Configure<AbpBlobStoringOptions>(options =>
         {
             // Every container without its own setup stores blobs under the program's folder.
-            options.Containers.ConfigureDefault(container => { container.UseFileSystem(fileSystem => { fileSystem.BasePath = GetFileBlobContainerBathPath(); }); });
+            options.Containers.ConfigureDefault(container => { container.UseFileSystem(fileSystem => { fileSystem.BasePath = GetFileBlobContainerBasePath(); }); });
         });
     }
 
-    private static string GetFileBlobContainerBathPath()
+    private static string GetFileBlobContainerBasePath()
     {
         var assemblyPath = Assembly.GetExecutingAssembly().Location;
         // Location is the assembly file path, so its directory is the program folder; if it has
