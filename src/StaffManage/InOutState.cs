@@ -8,7 +8,7 @@ public enum InOutState
     In,
 
     /// <summary>
-    /// Also the fallback is never implied; In is the zero default.
+    ///     出
     /// </summary>
     Out
 }
